@@ -8,6 +8,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace ColorMeasure_APP_x86
@@ -159,7 +161,7 @@ namespace ColorMeasure_APP_x86
 								Module1.wk_PaintType = "'" + this.Ds1.Tables["EngID"].Rows[0]["PaintTy"].ToString().Replace(", ", "','") + "'";
 							}
 						}
-						Settings.Default.PASSTEXT = this.txtPassword.Text;
+						Settings.Default.PASSTEXT = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.txtPassword.Text), null, DataProtectionScope.CurrentUser));
 						Settings.Default.NAMETEXT = Module1.wk_UserName;
 						bool @checked = this.chkAutoWebLogin.Checked;
 						if (@checked)
@@ -199,7 +201,7 @@ namespace ColorMeasure_APP_x86
 							}
 							else
 							{
-								bool flag11 = this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "";
+								bool flag11 = this.Ds1.Tables["EngID"].Rows.Count > 0 && this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "";
 								if (flag11)
 								{
 									Module1.wk_UserID = this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString();
@@ -207,7 +209,7 @@ namespace ColorMeasure_APP_x86
 									Module1.wk_PaintType = this.Ds1.Tables["EngID"].Rows[0]["PaintTy"].ToString();
 								}
 							}
-							Settings.Default.PASSTEXT = this.txtPassword.Text;
+							Settings.Default.PASSTEXT = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.txtPassword.Text), null, DataProtectionScope.CurrentUser));
 							Settings.Default.NAMETEXT = Module1.wk_UserName;
 							bool checked2 = this.chkAutoWebLogin.Checked;
 							if (checked2)
@@ -408,6 +410,7 @@ namespace ColorMeasure_APP_x86
 			this.chkAutoWebLogin.TabIndex = 21;
 			this.chkAutoWebLogin.Text = "웹 사이트";
 			this.chkAutoWebLogin.UseVisualStyleBackColor = true;
+			this.cbBrowser.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cbBrowser.FormattingEnabled = true;
 			this.cbBrowser.Location = new Point(79, 122);
 			this.cbBrowser.Name = "cbBrowser";

@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Globalization;
+using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -33,7 +34,7 @@ namespace ColorMeasure_APP_x86
 		public static string getMacAddress()
 		{
 			NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-			return allNetworkInterfaces[0].GetPhysicalAddress().ToString();
+			return allNetworkInterfaces.Where(networkInterface => networkInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback && networkInterface.NetworkInterfaceType != NetworkInterfaceType.Tunnel).OrderByDescending(networkInterface => networkInterface.OperationalStatus == OperationalStatus.Up).Select(networkInterface => networkInterface.GetPhysicalAddress().ToString()).FirstOrDefault(address => address != "") ?? "";
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using ColorMeasure_APP_x86;
 using ColorMeasure_APP_x86.Properties;
@@ -16,10 +18,13 @@ public class LogInTests
 		return logIn;
 	}
 
-	private static void PressEnter(Control box)
+	private static void Type(Control box, string keys)
 	{
-		Message message = Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)'\r', IntPtr.Zero);
-		box.WindowTarget.OnMessage(ref message);
+		foreach (char key in keys)
+		{
+			Message message = Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)key, IntPtr.Zero);
+			box.WindowTarget.OnMessage(ref message);
+		}
 	}
 
 	[Fact]
@@ -46,6 +51,7 @@ public class LogInTests
 			Assert.Equal(new[] { "tester", "Test User", "'1','2'" }, new[] { Module1.wk_UserID, Module1.wk_UserName, Module1.wk_PaintType });
 			Settings.Default.Reload();
 			Assert.Equal("tester", Settings.Default.IDTEXT);
+			Assert.Equal("test1234", Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Settings.Default.PASSTEXT), null, DataProtectionScope.CurrentUser)));
 			using (LogIn again = new LogIn())
 			{
 				again.Show();
@@ -56,11 +62,12 @@ public class LogInTests
 	}
 
 	[Fact]
-	public void KoreanUserLogsIn()
+	public void KoreanUserLogsInWhateverIsTypedAsBrowser()
 	{
 		using (Ui ui = new Ui())
 		{
 			LogIn logIn = Open("hong", "hong1234", 0);
+			Type(logIn.Controls["cbBrowser"], "Firefox");
 			logIn.btnLogin.PerformClick();
 			Assert.True(logIn.IsDisposed);
 			Assert.Equal(new[] { "등록 되었습니다" }, ui.Messages);
@@ -95,11 +102,11 @@ public class LogInTests
 		using (Ui ui = new Ui())
 		{
 			LogIn logIn = Open("nobody", "", 1);
-			PressEnter(logIn.txtID);
+			Type(logIn.txtID, "\r");
 			Assert.Equal(new[] { " The ID could not find " }, ui.Messages);
 			logIn.txtID.Text = "tester";
 			logIn.txtPassword.Text = "test1234";
-			PressEnter(logIn.txtPassword);
+			Type(logIn.txtPassword, "\r");
 			Assert.Equal("tester", Module1.wk_UserID);
 			Assert.True(logIn.IsDisposed);
 		}
