@@ -95,8 +95,7 @@ namespace ColorMeasure_APP_x86
 
 		private void txtID_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = e.KeyChar == '\r';
-			if (flag)
+			if (e.KeyChar == '\r')
 			{
 				this.btnLogin_Click(sender, e);
 			}
@@ -104,8 +103,7 @@ namespace ColorMeasure_APP_x86
 
 		private void txtPassword_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = e.KeyChar == '\r';
-			if (flag)
+			if (e.KeyChar == '\r')
 			{
 				this.btnLogin_Click(sender, e);
 			}
@@ -114,15 +112,13 @@ namespace ColorMeasure_APP_x86
 		private void btnLogin_Click(object sender, EventArgs e)
 		{
 			string fileVersion = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
-			bool flag = fileVersion.ToString() != Settings.Default.ColorVer;
-			if (flag)
+			if (fileVersion != Settings.Default.ColorVer)
 			{
 				this.iCount = 0;
-				Settings.Default.ColorVer = fileVersion.ToString();
+				Settings.Default.ColorVer = fileVersion;
 				Settings.Default.Save();
 			}
-			bool flag2 = this.iCount == 2;
-			if (flag2)
+			if (this.iCount == 2)
 			{
 				MessageBox.Show(" Exit ", " Information ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				this.Close();
@@ -130,11 +126,10 @@ namespace ColorMeasure_APP_x86
 			else
 			{
 				this.Cursor = Cursors.WaitCursor;
-				this.merak = new ColorMeasure_APP_x86.MERAK_WebMethod.MERAK_SERVICE();
+				this.merak = new MERAK_SERVICE();
 				this.Ds1 = this.merak.getLoginFormula("EngID", "EngID", this.txtID.Text, "");
 				this.Ds2 = this.merak.getLoginFormula("KorID", "KorID", this.txtID.Text, "");
-				bool flag3 = this.Ds1.Tables["EngID"].Rows.Count == 0 & this.Ds2.Tables["KorID"].Rows.Count == 0;
-				if (flag3)
+				if (this.Ds1.Tables["EngID"].Rows.Count == 0 & this.Ds2.Tables["KorID"].Rows.Count == 0)
 				{
 					MessageBox.Show(" The ID could not find ", " Information ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.txtID.Text = "";
@@ -147,24 +142,20 @@ namespace ColorMeasure_APP_x86
 				{
 					this.Ds3 = this.merak.getLoginFormula("EngPW", "EngPW", this.txtID.Text, this.txtPassword.Text);
 					this.Ds4 = this.merak.getLoginFormula("KorPW", "KorPW", this.txtID.Text, this.txtPassword.Text);
-					bool flag4 = this.Ds1.Tables["EngID"].Rows.Count > 0 & this.Ds3.Tables["EngPW"].Rows.Count > 0;
-					if (flag4)
+					if (this.Ds1.Tables["EngID"].Rows.Count > 0 & this.Ds3.Tables["EngPW"].Rows.Count > 0)
 					{
-						bool flag5 = this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "";
-						if (flag5)
+						if (this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "")
 						{
 							Module1.wk_UserID = this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString();
 							Module1.wk_UserName = this.Ds1.Tables["EngID"].Rows[0]["nameText"].ToString();
-							bool flag6 = this.Ds1.Tables["EngID"].Rows[0]["PaintTy"].ToString().Length > 0;
-							if (flag6)
+							if (this.Ds1.Tables["EngID"].Rows[0]["PaintTy"].ToString().Length > 0)
 							{
 								Module1.wk_PaintType = "'" + this.Ds1.Tables["EngID"].Rows[0]["PaintTy"].ToString().Replace(", ", "','") + "'";
 							}
 						}
 						Settings.Default.PASSTEXT = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.txtPassword.Text), null, DataProtectionScope.CurrentUser));
 						Settings.Default.NAMETEXT = Module1.wk_UserName;
-						bool @checked = this.chkAutoWebLogin.Checked;
-						if (@checked)
+						if (this.chkAutoWebLogin.Checked)
 						{
 							Settings.Default.AutoWebLogin = "Y";
 						}
@@ -172,12 +163,11 @@ namespace ColorMeasure_APP_x86
 						{
 							Settings.Default.AutoWebLogin = "N";
 						}
-						Module1.LanguageType = this._comboValue[this.cbLanguage.SelectedIndex].ToString();
+						Module1.LanguageType = this._comboValue[this.cbLanguage.SelectedIndex];
 						Settings.Default.LanguageTy = Module1.LanguageType;
-						Settings.Default.BrowserTy = this._comboBrowser[this.cbBrowser.SelectedIndex].ToString();
+						Settings.Default.BrowserTy = this._comboBrowser[this.cbBrowser.SelectedIndex];
 						Settings.Default.Save();
-						bool flag7 = this._comboValue[this.cbLanguage.SelectedIndex].ToString() == "K";
-						if (flag7)
+						if (this._comboValue[this.cbLanguage.SelectedIndex] == "K")
 						{
 							MessageBox.Show("등록 되었습니다.");
 						}
@@ -185,24 +175,20 @@ namespace ColorMeasure_APP_x86
 					}
 					else
 					{
-						bool flag8 = this.Ds2.Tables["KorID"].Rows.Count > 0 & this.Ds4.Tables["KorPW"].Rows.Count > 0;
-						if (flag8)
+						if (this.Ds2.Tables["KorID"].Rows.Count > 0 & this.Ds4.Tables["KorPW"].Rows.Count > 0)
 						{
-							bool flag9 = this.Ds2.Tables["KorID"].Rows[0]["USERID"].ToString() != "";
-							if (flag9)
+							if (this.Ds2.Tables["KorID"].Rows[0]["USERID"].ToString() != "")
 							{
 								Module1.wk_UserID = this.Ds2.Tables["KorID"].Rows[0]["USERID"].ToString();
 								Module1.wk_UserName = this.Ds2.Tables["KorID"].Rows[0]["nameText"].ToString();
-								bool flag10 = this.Ds2.Tables["KorID"].Rows[0]["PaintTy"].ToString().Length > 0;
-								if (flag10)
+								if (this.Ds2.Tables["KorID"].Rows[0]["PaintTy"].ToString().Length > 0)
 								{
-									Module1.wk_PaintType = "'" + this.Ds2.Tables["KorID"].Rows[0]["PaintTy"].ToString().ToString().Replace(", ", "','") + "'";
+									Module1.wk_PaintType = "'" + this.Ds2.Tables["KorID"].Rows[0]["PaintTy"].ToString().Replace(", ", "','") + "'";
 								}
 							}
 							else
 							{
-								bool flag11 = this.Ds1.Tables["EngID"].Rows.Count > 0 && this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "";
-								if (flag11)
+								if (this.Ds1.Tables["EngID"].Rows.Count > 0 && this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString() != "")
 								{
 									Module1.wk_UserID = this.Ds1.Tables["EngID"].Rows[0]["USERID"].ToString();
 									Module1.wk_UserName = this.Ds1.Tables["EngID"].Rows[0]["nameText"].ToString();
@@ -211,8 +197,7 @@ namespace ColorMeasure_APP_x86
 							}
 							Settings.Default.PASSTEXT = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.txtPassword.Text), null, DataProtectionScope.CurrentUser));
 							Settings.Default.NAMETEXT = Module1.wk_UserName;
-							bool checked2 = this.chkAutoWebLogin.Checked;
-							if (checked2)
+							if (this.chkAutoWebLogin.Checked)
 							{
 								Settings.Default.AutoWebLogin = "Y";
 							}
@@ -220,12 +205,11 @@ namespace ColorMeasure_APP_x86
 							{
 								Settings.Default.AutoWebLogin = "N";
 							}
-							Module1.LanguageType = this._comboValue[this.cbLanguage.SelectedIndex].ToString();
+							Module1.LanguageType = this._comboValue[this.cbLanguage.SelectedIndex];
 							Settings.Default.LanguageTy = Module1.LanguageType;
-							Settings.Default.BrowserTy = this._comboBrowser[this.cbBrowser.SelectedIndex].ToString();
+							Settings.Default.BrowserTy = this._comboBrowser[this.cbBrowser.SelectedIndex];
 							Settings.Default.Save();
-							bool flag12 = this._comboValue[this.cbLanguage.SelectedIndex].ToString() == "K";
-							if (flag12)
+							if (this._comboValue[this.cbLanguage.SelectedIndex] == "K")
 							{
 								MessageBox.Show("등록 되었습니다");
 							}
@@ -239,8 +223,7 @@ namespace ColorMeasure_APP_x86
 							this.txtPassword.Focus();
 						}
 					}
-					bool flag13 = Module1.wk_PaintType != null;
-					if (flag13)
+					if (Module1.wk_PaintType != null)
 					{
 						Module1.wk_PaintType = Module1.wk_PaintType.Replace("EU", "");
 					}
@@ -260,31 +243,24 @@ namespace ColorMeasure_APP_x86
 			this._comboValue.Add("E");
 			this.cbLanguage.SelectedIndex = 0;
 			this.lblVer.Text = "Ver : " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-			bool flag = Settings.Default.AutoWebLogin == "Y";
-			if (flag)
+			if (Settings.Default.AutoWebLogin == "Y")
 			{
 				this.chkAutoWebLogin.Checked = true;
 			}
-			bool flag2 = !string.IsNullOrEmpty(Settings.Default.LanguageTy);
-			if (flag2)
+			if (!string.IsNullOrEmpty(Settings.Default.LanguageTy))
 			{
 				int num = 0;
 				while (true)
 				{
-					int num2 = num;
-					int count = this.cbLanguage.Items.Count;
-					if (num2 > count - 1)
+					if (num > this.cbLanguage.Items.Count - 1)
 					{
 						break;
 					}
-					bool flag3 = Settings.Default.LanguageTy == this._comboValue[num].ToString();
-					if (flag3)
+					if (Settings.Default.LanguageTy == this._comboValue[num])
 					{
 						this.cbLanguage.SelectedIndex = num;
 					}
-					int num3 = num;
-					int count2 = this.cbLanguage.Items.Count;
-					if (num3 > count2 - 1)
+					if (num > this.cbLanguage.Items.Count - 1)
 					{
 						break;
 					}
@@ -298,26 +274,20 @@ namespace ColorMeasure_APP_x86
 			this.cbBrowser.Items.Add("Internet Explorer");
 			this._comboBrowser.Add("iexplore");
 			this.cbBrowser.SelectedIndex = 0;
-			bool flag4 = !string.IsNullOrEmpty(Settings.Default.BrowserTy);
-			if (flag4)
+			if (!string.IsNullOrEmpty(Settings.Default.BrowserTy))
 			{
 				int num = 0;
 				while (true)
 				{
-					int num2 = num;
-					int count = this.cbBrowser.Items.Count;
-					if (num2 > count - 1)
+					if (num > this.cbBrowser.Items.Count - 1)
 					{
 						break;
 					}
-					bool flag5 = Settings.Default.BrowserTy == this._comboBrowser[num].ToString();
-					if (flag5)
+					if (Settings.Default.BrowserTy == this._comboBrowser[num])
 					{
 						this.cbBrowser.SelectedIndex = num;
 					}
-					int num3 = num;
-					int count2 = this.cbBrowser.Items.Count;
-					if (num3 > count2 - 1)
+					if (num > this.cbBrowser.Items.Count - 1)
 					{
 						break;
 					}
@@ -334,8 +304,7 @@ namespace ColorMeasure_APP_x86
 
 		private void cbLanguage_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = this._comboValue[this.cbLanguage.SelectedIndex].ToString() == "K";
-			if (flag)
+			if (this._comboValue[this.cbLanguage.SelectedIndex] == "K")
 			{
 				this.chkAutoWebLogin.Text = "웹 사이트 자동 로그인";
 			}
