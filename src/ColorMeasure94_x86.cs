@@ -23,8 +23,7 @@ namespace ColorMeasure_APP_x86
 			{
 				logIn.ShowDialog();
 			}
-			bool flag = string.IsNullOrEmpty(Module1.wk_UserID);
-			if (flag)
+			if (string.IsNullOrEmpty(Module1.wk_UserID))
 			{
 				this.Close();
 			}
@@ -34,8 +33,7 @@ namespace ColorMeasure_APP_x86
 		{
 			using (OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
-				bool flag = openFileDialog.ShowDialog(this) == DialogResult.OK;
-				if (flag)
+				if (openFileDialog.ShowDialog(this) == DialogResult.OK)
 				{
 					this.StoreMeasureFile(openFileDialog.FileName);
 				}
@@ -47,8 +45,7 @@ namespace ColorMeasure_APP_x86
 			int count = 0;
 			foreach (string line in File.ReadAllLines(fileName))
 			{
-				bool flag = line.Trim() != "";
-				if (flag)
+				if (line.Trim() != "")
 				{
 					RealColorDBFunc.RdataTempInsert(line.Split(','));
 					count++;

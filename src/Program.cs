@@ -6,7 +6,7 @@ namespace ColorMeasure_APP_x86
 {
 	internal static class Program
 	{
-			[STAThread]
+		[STAThread]
 		private static void Main()
 		{
 			Application.EnableVisualStyles();

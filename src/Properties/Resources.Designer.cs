@@ -21,8 +21,7 @@ namespace ColorMeasure_APP_x86.Properties
 		{
 			get
 			{
-				bool flag = Resources.resourceMan == null;
-				if (flag)
+				if (Resources.resourceMan == null)
 				{
 					Resources.resourceMan = new ResourceManager("ColorMeasure_APP_x86.Properties.Resources", typeof(Resources).Assembly);
 				}
